@@ -111,6 +111,20 @@ public class GamePropertyMng : MonoBehaviour
 	protected TweenAlpha twaFadeInOut = null;
 	protected GameObject goTmp = null;
 	//------------------------------
+	void Awake()
+	{
+		gcPP = GetComponent<PPMng>();
+		goWallTop = GameObject.Find("WallTop");
+		goWallDown = GameObject.Find("WallDown");
+	}
+
+	void Start()
+	{
+		setFoodSpec();
+		setCharaPosData();
+		getNextLvExp();
+	}
+	//------------------------------
 	#region Public Method
 	public void getNextLvExp()
 	{

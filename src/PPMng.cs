@@ -19,6 +19,19 @@ public class PPMng : MonoBehaviour {
 	public int iReview = 0;
 	
 	//---------------------------------
+	void Awake()
+	{
+		// 保存データをキャッシュに読み込む
+		getPPNowLv();
+		getPPExp();
+		getPPHaveMoney();
+		getPPHaveItem();
+		getPPOpeningState();
+		getPPEndingState();
+		getPPAudioSetting();
+		getPPReview();
+	}
+	//---------------------------------
 	public void deleteAllPP()
 	{		
 		// Wipes every PlayerPrefs key, including audio, money, items and review, which
